@@ -51,7 +51,10 @@ namespace RunOnce {
 
         #region Methods
         public bool Install() {
-            return false;
+            if (!File.Exists(_location)) { return false; }
+            using var process = Process.Start(new ProcessStartInfo(_location, _syntax) { WorkingDirectory = AppDirectory });
+            process.WaitForExit();
+            return process.ExitCode == 0;
         }
         #endregion
     }
