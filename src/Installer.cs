@@ -23,9 +23,8 @@ namespace RunOnce {
             _location = filePath;
             _syntax = syntax;
             if (filePath.Contains(C.an(3298))) {
-                var result = Parallel.ForEach(@global.InstallPaths.Where(t => t.InstallType == InstallLocation.Type.Setup), p => {
-                    var fixPath = filePath;
-                    fixPath = cFunctions.ReplaceText(fixPath, C.an(8838), p.Location, true);
+                Parallel.ForEach(@global.InstallPaths.Where(t => t.InstallType == InstallLocation.Type.Setup), p => {
+                    var fixPath = cFunctions.ReplaceText(filePath, C.an(8838), p.Location, true);
                     fixPath = cFunctions.ReplaceText(fixPath, C.an(3298), p.Location, true);
                     if (File.Exists(fixPath)) {
                         _location = fixPath;
